@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CityStageFour : MonoBehaviour
+{
+    public static bool flag;    //已攻下
+}

@@ -1,0 +1,12 @@
+// Stands in for the Unity engine's UI components.
+namespace UnityEngine.UI;
+
+public class Text : Component
+{
+    public string text;
+}
+
+public class Image : Component
+{
+    public Sprite sprite;
+}
