@@ -99,8 +99,8 @@ public class battle : MonoBehaviour
             IsReady = false;
             IsBattleOver = false;
             CanStart = false;
-            StartCoroutine(Fight(playerUnit, enemyUnit));
             battle_text.text = "";
+            StartCoroutine(Fight(playerUnit, enemyUnit));
         }
     }
     private void Des()
