@@ -22,20 +22,16 @@ public class BattleScene
         foreach (var panel in new[] { menus.Panel2, menus.Panel3, menus.Panel4 }) panel.SetActive(false);
     }
 
-    static void Fill(Component c)
+    static Component Fill(Component c)
     {
         foreach (var f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
+            if (!typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType)) continue;
             var go = new GameObject { name = f.Name };
             if (f.FieldType == typeof(GameObject)) f.SetValue(c, go);
             else if (f.FieldType == typeof(Transform)) f.SetValue(c, go.transform);
-            else if (typeof(Component).IsAssignableFrom(f.FieldType)) f.SetValue(c, Filled(go.AddComponent(f.FieldType)));
+            else if (typeof(Component).IsAssignableFrom(f.FieldType)) f.SetValue(c, Fill(go.AddComponent(f.FieldType)));
         }
-    }
-
-    static Component Filled(Component c)
-    {
-        Fill(c);
         return c;
     }
 
