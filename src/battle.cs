@@ -45,6 +45,7 @@ public class battle : MonoBehaviour
 
     private GameObject[] playerpereab = new GameObject[3];
     private GameObject[] enemyprefab = new GameObject[3];
+    private GameObject[] enemypick = new GameObject[3];
 
     private Unit[] playerUnit = new Unit[3];
     private Unit[] enemyUnit = new Unit[3];
@@ -60,6 +61,7 @@ public class battle : MonoBehaviour
             FightPanel.gameObject.SetActive(false);
             IsActive = false;
             IsReady = true;
+            Des();
         }
     }
     public void chetui()
@@ -74,6 +76,8 @@ public class battle : MonoBehaviour
             FightPanel.gameObject.SetActive(false);
             IsActive = false;
             IsReady = true;
+            IsBattleOver = true;
+            Des();
         }
     }
 
@@ -114,9 +118,9 @@ public class battle : MonoBehaviour
 
     private void prep()
     {
-        enemyprefab[0] = Instantiate(allUnit[0], enemystation0);
-        enemyprefab[1] = Instantiate(allUnit[1], enemystation1);
-        enemyprefab[2] = Instantiate(allUnit[2], enemystation2);
+        enemyprefab[0] = Instantiate(enemypick[0], enemystation0);
+        enemyprefab[1] = Instantiate(enemypick[1], enemystation1);
+        enemyprefab[2] = Instantiate(enemypick[2], enemystation2);
         enemyprefab[0].transform.localScale = new Vector3(1, 1, 1);
         enemyprefab[1].transform.localScale = new Vector3(1, 1, 1);
         enemyprefab[2].transform.localScale = new Vector3(1, 1, 1);
@@ -146,7 +150,7 @@ public class battle : MonoBehaviour
                 {
                     int jun = Random.Range(0, 100);
                     jun = Random.Range(0, 3);
-                    allUnit[i] = allUnit[jun];
+                    enemypick[i] = allUnit[jun];
                     Debug.Log("判断：" + jun);
                 }
            
@@ -162,7 +166,7 @@ public class battle : MonoBehaviour
                 {
                     int jun = Random.Range(0, 100);
                     jun = Random.Range(0, 3);
-                    allUnit[i] = allUnit[jun+3];
+                    enemypick[i] = allUnit[jun+3];
                 }
                 prep();
                 for (int a = 0; a < 3; a++)
@@ -177,7 +181,7 @@ public class battle : MonoBehaviour
                 {
                     int jun = Random.Range(0, 100);
                     jun = Random.Range(0, 3);
-                    allUnit[i] = allUnit[jun+6];
+                    enemypick[i] = allUnit[jun+6];
                 }
                 prep();
                 for (int a = 0; a < 3; a++)
@@ -189,7 +193,7 @@ public class battle : MonoBehaviour
             case 11:
                 for (int i = 0; i < 3; i++)
                 {
-                    allUnit[i] = allcfj[0];
+                    enemypick[i] = allcfj[0];
                 }
                 prep();
                 for (int a = 0; a < 3; a++)
@@ -200,7 +204,7 @@ public class battle : MonoBehaviour
             case 12:
                 for (int i = 0; i < 3; i++)
                 {
-                    allUnit[i] = allcfj[1];
+                    enemypick[i] = allcfj[1];
                 }
                 prep();
 
@@ -215,7 +219,7 @@ public class battle : MonoBehaviour
             case 13:
                 for (int i = 0; i < 3; i++)
                 {
-                    allUnit[i] = allcfj[2];
+                    enemypick[i] = allcfj[2];
                 }
                 prep();
                 for (int a = 0; a < 3; a++)
@@ -226,7 +230,7 @@ public class battle : MonoBehaviour
             case 14:
                 for (int i = 0; i < 3; i++)
                 {
-                    allUnit[i] = allcfj[3];
+                    enemypick[i] = allcfj[3];
                 }
                 prep();
                 for (int a = 0; a < 3; a++)
@@ -310,6 +314,13 @@ public class battle : MonoBehaviour
         int IndexOfPlayer = 0;
         int huihe = 0;
         int xp;
+        if (qishit[0].isDead() && qishit[1].isDead() && qishit[2].isDead())
+        {
+            battle_text.text += "战败！\n";
+            IsReady = true;
+            IsBattleOver = true;
+            yield break;
+        }
         while (IndexOfEnemy < 3 && IndexOfPlayer < 3)
         {
             huihe++;
@@ -463,7 +474,7 @@ public class battle : MonoBehaviour
                             + qishit[n].Name + "的防御为：" + playerdefence +"\n共造成了<color=brown>"+
                         damage + "</color>点伤害；击杀<color=brown>"+dead+"</color>人\n";
                         battle_text.text += "------------------------\n";
-                        if (qishit[n].humen >= dead)
+                        if (qishit[n].humen >= 0)
                         {
                             playerqishit.humen[n] -= dead;
                             switch (n)

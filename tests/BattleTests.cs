@@ -35,6 +35,16 @@ public class BattleTests
         BattleScene.Pass(seconds);
     }
 
+    // The one unit that stands at a station: fails if an earlier battle's unit is left there.
+    static Unit At(Transform station) => StandIn.scene.Single(g => g.transform.parent == station).GetComponent<Unit>();
+
+    void AssertExpeditionOneEnemies()
+    {
+        foreach (var station in new[] { b.enemystation0, b.enemystation1, b.enemystation2 })
+            Assert.Contains(At(station).Name, new[] { "流寇", "山贼", "土匪" });
+        At(b.playerstation0);
+    }
+
     [Fact]
     public void StartShowsTheCorpsAndThreeStrengthOneEnemies()
     {
@@ -44,10 +54,8 @@ public class BattleTests
         var players = new[] { b.playerHUD1, b.playerHUD2, b.playerHUD3 }.Select(h => h.nametext.text + " " + h.humentext.text);
         Assert.Equal(new[] { "前军 人数：100", "中军 人数：70", "后军 人数：100" }, players);
         foreach (var hud in new[] { b.enemyHUD1, b.enemyHUD2, b.enemyHUD3 })
-        {
-            Assert.Contains(hud.nametext.text, new[] { "流寇", "山贼", "土匪" });
             Assert.InRange(int.Parse(hud.humentext.text.Substring("人数：".Length)), 10, 199);
-        }
+        AssertExpeditionOneEnemies();
     }
 
     [Fact]
@@ -62,6 +70,8 @@ public class BattleTests
         Assert.True(CityStageOne.flag && CityStageOne.tipflag);
         b.refanhui();
         Assert.False(b.FightPanel.activeSelf || b.menu.activeSelf);
+        StartAt(1);
+        AssertExpeditionOneEnemies();
     }
 
     [Fact]
@@ -72,6 +82,24 @@ public class BattleTests
         Fight(30);
         Assert.EndsWith("战败！\n", Log);
         Assert.Equal(new[] { 0, 0, 0 }, new[] { fengong.fg11, fengong.fg12, fengong.fg13 });
+        StartAt(1);
+        Fight(1);
+        Assert.Equal("战败！\n", Log);
+        Assert.True(battle.IsReady && battle.IsBattleOver);
+    }
+
+    [Fact]
+    public void AHitTakesOnlyTheSoldiersItKills()
+    {
+        playerqishit.attack = new[] { 0, 0, 0 };
+        playerqishit.defence = new[] { 0, 0, 0 };
+        playerqishit.hp = new[] { 10, 10, 10 };
+        StartAt(1);
+        At(b.enemystation0).humen = 600;
+        At(b.enemystation0).attack = 2;
+        At(b.enemystation1).attack = At(b.enemystation2).attack = 0;
+        Fight(2);
+        Assert.Equal(new[] { 40, 100, 100 }, new[] { fengong.fg11, fengong.fg12, fengong.fg13 }.OrderBy(n => n));
     }
 
     [Fact]
@@ -104,6 +132,12 @@ public class BattleTests
         Assert.Equal(log, Log);
         Assert.Equal(new[] { 70, 70, 70 }, new[] { fengong.fg11, fengong.fg12, fengong.fg13 });
         Assert.False(b.FightPanel.activeSelf || b.menu.activeSelf);
+        StartAt(1);
+        AssertExpeditionOneEnemies();
+        b.chetui();
+        Assert.Equal(70, fengong.fg11);
+        b.refanhui();
+        Assert.False(b.FightPanel.activeSelf);
     }
 
     [Fact]
