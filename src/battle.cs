@@ -331,6 +331,7 @@ public class battle : MonoBehaviour
                 IsReady = true;
                 IsBattleOver = true;
                 StopAllCoroutines();
+                yield break;
             }
 
             //敌我一回合
@@ -348,7 +349,7 @@ public class battle : MonoBehaviour
                     int damage = qishit[i].humen * (playerdamage - enemydefence);
                     if (damage > 0)
                     {
-                        enemies[n].MaxHp -= damage;
+                        enemies[n].MaxHp = System.Math.Max(0, enemies[n].MaxHp - damage);
                        int dead = enemies[n].humen - (enemies[n].MaxHp) / (enemies[n].HealthPerTroop);
                         playerqishit.xp[i] += dead;
                         enemies[n].humen = (enemies[n].MaxHp) / (enemies[n].HealthPerTroop);
@@ -467,7 +468,7 @@ public class battle : MonoBehaviour
                     //减我生命值Body，并显示
                     if (damage > 0)
                     {
-                        qishit[n].MaxHp -= damage;
+                        qishit[n].MaxHp = System.Math.Max(0, qishit[n].MaxHp - damage);
                         int dead = qishit[n].humen - (qishit[n].MaxHp) / (qishit[n].HealthPerTroop);
                         qishit[n].humen = (qishit[n].MaxHp) / (qishit[n].HealthPerTroop);
                         battle_text.text += enemies[i].Name + "的攻击为" + enemydamage + ";"

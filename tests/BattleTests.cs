@@ -68,6 +68,7 @@ public class BattleTests
         Assert.StartsWith("前军的攻击为", Log);
         Assert.EndsWith("你获得了胜利\n", Log);
         Assert.True(CityStageOne.flag && CityStageOne.tipflag);
+        Assert.All(new[] { b.enemyHUD1, b.enemyHUD2, b.enemyHUD3 }, h => Assert.Equal("人数：0", h.humentext.text));
         b.refanhui();
         Assert.False(b.FightPanel.activeSelf || b.menu.activeSelf);
         StartAt(1);
@@ -82,6 +83,7 @@ public class BattleTests
         Fight(30);
         Assert.EndsWith("战败！\n", Log);
         Assert.Equal(new[] { 0, 0, 0 }, new[] { fengong.fg11, fengong.fg12, fengong.fg13 });
+        Assert.All(new[] { b.playerHUD1, b.playerHUD2, b.playerHUD3 }, h => Assert.Equal("人数：0", h.humentext.text));
         StartAt(1);
         Fight(1);
         Assert.Equal("战败！\n", Log);
@@ -109,7 +111,7 @@ public class BattleTests
         playerqishit.defence = new[] { 10000, 10000, 10000 };
         StartAt(1);
         Fight(400);
-        Assert.Contains("超过100回合，战败！", Log);
+        Assert.EndsWith("超过100回合，战败！\n", Log);
         var log = Log;
         BattleScene.Pass(10);
         Assert.Equal(log, Log);
