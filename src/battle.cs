@@ -43,7 +43,7 @@ public class battle : MonoBehaviour
     private GameObject[] allplayer;
     private GameObject[] allcfj;
 
-    private GameObject[] playerpereab = new GameObject[3];
+    private GameObject[] playerprefab = new GameObject[3];
     private GameObject[] enemyprefab = new GameObject[3];
     private GameObject[] enemypick = new GameObject[3];
 
@@ -112,7 +112,7 @@ public class battle : MonoBehaviour
         for (int i = 0; i < 3; i++)
         {
             Destroy(enemyprefab[i]);
-            Destroy(playerpereab[i]);
+            Destroy(playerprefab[i]);
         }
     }
 
@@ -243,16 +243,16 @@ public class battle : MonoBehaviour
 
 
         //生成三个载入玩家组（po）
-        playerpereab[0] = Instantiate(allplayer[0], playerstation0);
-        playerpereab[1] = Instantiate(allplayer[1], playerstation1);
-        playerpereab[2] = Instantiate(allplayer[2], playerstation2);
-        playerpereab[0].transform.localScale = new Vector3(1, 1, 1);
-        playerpereab[1].transform.localScale = new Vector3(1, 1, 1);
-        playerpereab[2].transform.localScale = new Vector3(1, 1, 1);
+        playerprefab[0] = Instantiate(allplayer[0], playerstation0);
+        playerprefab[1] = Instantiate(allplayer[1], playerstation1);
+        playerprefab[2] = Instantiate(allplayer[2], playerstation2);
+        playerprefab[0].transform.localScale = new Vector3(1, 1, 1);
+        playerprefab[1].transform.localScale = new Vector3(1, 1, 1);
+        playerprefab[2].transform.localScale = new Vector3(1, 1, 1);
 
         for (int i = 0; i < 3; i++)
         {
-            playerUnit[i] = playerpereab[i].GetComponent<Unit>();
+            playerUnit[i] = playerprefab[i].GetComponent<Unit>();
             playerUnit[i].attack = playerqishit.attack[i];
             playerUnit[i].defence = playerqishit.defence[i];
             playerUnit[i].Speed = playerqishit.Speed[i];
