@@ -310,8 +310,8 @@ public class battle : MonoBehaviour
             }
         }
 
-        int IndexOfEnemy = 0;  //敌人在他回合是否死亡，若全灭则动画序列主线程结束本回合
-        int IndexOfPlayer = 0;
+        int DeadEnemies = 0;  //敌人在他回合是否死亡，若全灭则动画序列主线程结束本回合
+        int DeadPlayers = 0;
         int huihe = 0;
         int xp;
         if (qishit[0].isDead() && qishit[1].isDead() && qishit[2].isDead())
@@ -321,7 +321,7 @@ public class battle : MonoBehaviour
             IsBattleOver = true;
             yield break;
         }
-        while (IndexOfEnemy < 3 && IndexOfPlayer < 3)
+        while (DeadEnemies < 3 && DeadPlayers < 3)
         {
             huihe++;
             Debug.Log(huihe);
@@ -407,9 +407,9 @@ public class battle : MonoBehaviour
                     if (enemies[x].isDead())
                     {
 
-                        IndexOfEnemy++;
-                        Debug.Log("敌人死亡判断："+ IndexOfEnemy);
-                        if (IndexOfEnemy == 3)
+                        DeadEnemies++;
+                        Debug.Log("敌人死亡判断："+ DeadEnemies);
+                        if (DeadEnemies == 3)
                         {
                             Disdead1();
                             Debug.Log("敌人全灭");
@@ -448,7 +448,7 @@ public class battle : MonoBehaviour
 
                 }
 
-                IndexOfEnemy = 0;
+                DeadEnemies = 0;
                 yield return new WaitForSeconds(0.5f);
             }
 
@@ -535,9 +535,9 @@ public class battle : MonoBehaviour
                         {
                             Disdead1();
                            
-                            IndexOfPlayer++;
-                            Debug.Log("我方死亡判断："+ IndexOfPlayer);
-                            if (IndexOfPlayer == 3)
+                            DeadPlayers++;
+                            Debug.Log("我方死亡判断："+ DeadPlayers);
+                            if (DeadPlayers == 3)
                             {
                                 huihe = 30;
                                 Debug.Log("我方全灭");
@@ -554,7 +554,7 @@ public class battle : MonoBehaviour
                     }
 
 
-                    IndexOfPlayer = 0;
+                    DeadPlayers = 0;
                     yield return new WaitForSeconds(0.5f);
                 }
 
