@@ -378,9 +378,9 @@ public class battle : MonoBehaviour
                         sum[i] += xp * dead;
 
 
-                        Disdead1();
-                        DIshumen();
-                        Disdead0(n, dead);
+                        ClearDead();
+                        ShowHumen();
+                        ShowDead(n, dead);
 
                         if (enemies[n].isDead())
                         {
@@ -411,7 +411,7 @@ public class battle : MonoBehaviour
                         Debug.Log("敌人死亡判断："+ DeadEnemies);
                         if (DeadEnemies == 3)
                         {
-                            Disdead1();
+                            ClearDead();
                             Debug.Log("敌人全灭");
                             huihe = 30;
                             battle_text.text += "你获得了胜利\n"
@@ -507,9 +507,9 @@ public class battle : MonoBehaviour
                                     break;
                             }
                         }
-                        Disdead1();
-                        DIshumen();
-                        Disdead0((n + 3), dead);
+                        ClearDead();
+                        ShowHumen();
+                        ShowDead((n + 3), dead);
 
                         if (qishit[n].isDead())
                         {
@@ -533,7 +533,7 @@ public class battle : MonoBehaviour
                         Debug.Log("我方死亡扫描");
                         if (qishit[x].isDead())
                         {
-                            Disdead1();
+                            ClearDead();
                            
                             DeadPlayers++;
                             Debug.Log("我方死亡判断："+ DeadPlayers);
@@ -563,7 +563,7 @@ public class battle : MonoBehaviour
         }
     }
 
-    void DIshumen()
+    void ShowHumen()
     {
         enemyHUD1.SetHUD(enemyUnit[0]);
         enemyHUD2.SetHUD(enemyUnit[1]);
@@ -574,7 +574,7 @@ public class battle : MonoBehaviour
         playerHUD3.SetHUD(playerUnit[2]);
     }
 
-    void Disdead0(int i, int dead)
+    void ShowDead(int i, int dead)
     {
         switch (i)
         {
@@ -599,7 +599,7 @@ public class battle : MonoBehaviour
         }
 
     }
-    void Disdead1()
+    void ClearDead()
     {
         SlotText0.text = "";
         SlotText1.text = "";
